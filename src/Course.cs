@@ -8,7 +8,7 @@ using System.Globalization;
 namespace OMMLET___Editor
 {
     /// <summary>
-    /// A lesson stored as the folder coursesPath\subject\topic\, holding liste.ini and Image.jpg.
+    /// A lesson stored as the folder subject/topic/ under coursesPath, holding liste.ini and Image.jpg.
     /// The string fields map one-to-one onto the keys that save writes and load reads.
     /// </summary>
     public class Course
@@ -65,8 +65,8 @@ namespace OMMLET___Editor
             topic = _topic;
 
             // Plain concatenation, so CourseManager.init must have run first to give coursesPath
-            // its trailing backslash.
-            courseDirectory = CourseManager.coursesPath + subject + @"\" + topic + @"\";
+            // its trailing separator.
+            courseDirectory = CourseManager.coursesPath + subject + Path.DirectorySeparatorChar + topic + Path.DirectorySeparatorChar;
             courseINIPath = courseDirectory + @"liste.ini";
             courseImagePath = courseDirectory + @"Image.jpg";
 
@@ -113,7 +113,7 @@ namespace OMMLET___Editor
             subject = _subject;
             topic = _topic;
 
-            courseDirectory = CourseManager.coursesPath + subject + @"\" + topic + @"\";
+            courseDirectory = CourseManager.coursesPath + subject + Path.DirectorySeparatorChar + topic + Path.DirectorySeparatorChar;
             courseINIPath = courseDirectory + @"liste.ini";
             courseImagePath = courseDirectory + @"Image.jpg";
 
@@ -365,7 +365,7 @@ namespace OMMLET___Editor
         }
 
         /// <summary>
-        /// Moves all files to the new subject\topic folder and rewrites the INI. Returns false,
+        /// Moves all files to the new subject/topic folder and rewrites the INI. Returns false,
         /// with nothing moved, when the target already has a liste.ini. image is left null in that
         /// case.
         /// </summary>
@@ -378,7 +378,7 @@ namespace OMMLET___Editor
             }
             image = null;
 
-            string newCourseDirectory = CourseManager.coursesPath + newSubject + @"\" + newTopic + @"\";
+            string newCourseDirectory = CourseManager.coursesPath + newSubject + Path.DirectorySeparatorChar + newTopic + Path.DirectorySeparatorChar;
             string newCourseINIPath = newCourseDirectory + @"liste.ini";
 
             // A target folder without liste.ini is accepted. File.Move throws if a file of the
@@ -390,7 +390,7 @@ namespace OMMLET___Editor
             // Only top-level files are moved, and Directory.Delete throws if the old folder still
             // holds anything. The old subject folder is kept.
             foreach(string file in Directory.GetFiles(courseDirectory)){
-                File.Move(file, newCourseDirectory + file.Substring(file.LastIndexOf(@"\") + 1));
+                File.Move(file, newCourseDirectory + Path.GetFileName(file));
             }
             Directory.Delete(courseDirectory);
 

@@ -25,15 +25,15 @@ namespace OMMLET___Editor
             // The courses live in a "Kurse" folder next to the executable.
             coursesPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
-            //If the last character in the path is not a '\', add one.
-            if (!coursesPath.EndsWith(@"\"))
+            //If the last character in the path is not a directory separator, add one.
+            if (!coursesPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
-                coursesPath += @"\";
+                coursesPath += Path.DirectorySeparatorChar;
             }
 
-            coursesPath += @"Kurse\";
+            coursesPath += @"Kurse" + Path.DirectorySeparatorChar;
 
-            // Does nothing if the folder exists. Course paths rely on the trailing backslash added
+            // Does nothing if the folder exists. Course paths rely on the trailing separator added
             // above, so this must run before any Course is built.
             Directory.CreateDirectory(coursesPath);
         }
@@ -51,7 +51,7 @@ namespace OMMLET___Editor
             string[] courses = Directory.GetDirectories(coursesPath);
             for (int i = 0; i < courses.Length; i++ )
             {
-                courses[i] = courses[i].Substring(courses[i].LastIndexOf(@"\") + 1);
+                courses[i] = Path.GetFileName(courses[i]);
             }
             return courses;
         }
@@ -65,10 +65,10 @@ namespace OMMLET___Editor
         public static string[] getCourseUnits(string courseName)
         {
             // Throws if courseName has no folder under coursesPath.
-            string[] courseUnits = Directory.GetDirectories(coursesPath + courseName + @"\");
+            string[] courseUnits = Directory.GetDirectories(coursesPath + courseName + Path.DirectorySeparatorChar);
             for (int i = 0; i < courseUnits.Length; i++)
             {
-                courseUnits[i] = courseUnits[i].Substring(courseUnits[i].LastIndexOf(@"\") + 1);
+                courseUnits[i] = Path.GetFileName(courseUnits[i]);
             }
             return courseUnits;
         }

@@ -1,0 +1,49 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace OMMLET___Editor
+{
+    public class FormTests : Units
+    {
+        static T find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void OpenCourseListsAUnitAndOpensItInTheMainWindow()
+        {
+            write("Algebra", "name=" + subject + "|Algebra\ndescription=Equations\n"
+                + "[0]\nText=a\nSound=0.mp3\nArea=1000,1000;4000,1000;4000,5000\n[1]\nText=b\nSound=1.mp3\nArea=6000,2000;9000,2000;9000,8000\n", true);
+            using (frmMain main = new frmMain())
+            using (OpenCourse openCourse = new OpenCourse(main))
+            {
+                main.Show();
+                openCourse.Show();
+                TreeView tree = find<TreeView>(openCourse, "treeCourses");
+                TreeNode unit = null;
+                foreach (TreeNode node in tree.Nodes)
+                {
+                    if (node.Text == subject) unit = node.Nodes[0];
+                }
+                Assert.Equal("Algebra", unit.Text);
+                tree.SelectedNode = unit;
+
+                find<Button>(openCourse, "btnOpen").PerformClick();
+
+                Assert.Contains(subject, main.Text);
+                Assert.Contains("Algebra", main.Text);
+                PictureBox picture = find<PictureBox>(main, "picCourse");
+                Assert.NotNull(picture.Image);
+                using (Bitmap shown = new Bitmap(picture.Width, picture.Height))
+                {
+                    picture.DrawToBitmap(shown, new Rectangle(0, 0, shown.Width, shown.Height));
+                    // The top edge of the first area and the right edge of the second, halfway along each.
+                    Assert.Equal(Color.Red.ToArgb(), shown.GetPixel((int)(0.25f * picture.ClientSize.Width), (int)(0.1f * picture.ClientSize.Height)).ToArgb());
+                    Assert.Equal(Color.Red.ToArgb(), shown.GetPixel((int)(0.9f * picture.ClientSize.Width), (int)(0.5f * picture.ClientSize.Height)).ToArgb());
+                }
+            }
+        }
+    }
+}
