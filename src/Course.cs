@@ -366,24 +366,23 @@ namespace OMMLET___Editor
 
         /// <summary>
         /// Moves all files to the new subject/topic folder and rewrites the INI. Returns false,
-        /// with nothing moved, when the target already has a liste.ini. image is left null in that
-        /// case.
+        /// with nothing moved and image kept, when the target already has a liste.ini.
         /// </summary>
         public bool rename(string newSubject, string newTopic)
         {
-            // The open Bitmap locks Image.jpg, which would make File.Move fail.
-            if (image != null)
-            {
-                image.Dispose();
-            }
-            image = null;
-
             string newCourseDirectory = CourseManager.coursesPath + newSubject + Path.DirectorySeparatorChar + newTopic + Path.DirectorySeparatorChar;
             string newCourseINIPath = newCourseDirectory + @"liste.ini";
 
             // A target folder without liste.ini is accepted. File.Move throws if a file of the
             // same name is already there.
             if (File.Exists(newCourseINIPath)) return false;
+
+            // The open Bitmap locks Image.jpg, which would make File.Move fail.
+            if (image != null)
+            {
+                image.Dispose();
+            }
+            image = null;
             
             Directory.CreateDirectory(newCourseDirectory);
 

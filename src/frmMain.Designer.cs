@@ -4,6 +4,9 @@ namespace OMMLET___Editor {
 		private System.Windows.Forms.MenuStrip menuStrip1;
 		private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem openCourseToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem coursePropertiesToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem changeImageToolStripMenuItem;
 		private System.Windows.Forms.PictureBox picCourse;
 		
 		/// <summary>
@@ -24,6 +27,9 @@ namespace OMMLET___Editor {
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
 			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.openCourseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.coursePropertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.changeImageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.picCourse = new System.Windows.Forms.PictureBox();
 			this.menuStrip1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.picCourse)).BeginInit();
@@ -41,7 +47,10 @@ namespace OMMLET___Editor {
 			// fileToolStripMenuItem
 			// 
 			this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.openCourseToolStripMenuItem});
+			this.openCourseToolStripMenuItem,
+			this.saveToolStripMenuItem,
+			this.coursePropertiesToolStripMenuItem,
+			this.changeImageToolStripMenuItem});
 			this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
 			this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
 			this.fileToolStripMenuItem.Text = "File";
@@ -52,6 +61,30 @@ namespace OMMLET___Editor {
 			this.openCourseToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
 			this.openCourseToolStripMenuItem.Text = "Open course...";
 			this.openCourseToolStripMenuItem.Click += new System.EventHandler(this.openCourseToolStripMenuItem_Click);
+			// 
+			// saveToolStripMenuItem
+			// 
+			this.saveToolStripMenuItem.Enabled = false;
+			this.saveToolStripMenuItem.Name = "saveToolStripMenuItem";
+			this.saveToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+			this.saveToolStripMenuItem.Text = "Save";
+			this.saveToolStripMenuItem.Click += new System.EventHandler(this.saveToolStripMenuItem_Click);
+			// 
+			// coursePropertiesToolStripMenuItem
+			// 
+			this.coursePropertiesToolStripMenuItem.Enabled = false;
+			this.coursePropertiesToolStripMenuItem.Name = "coursePropertiesToolStripMenuItem";
+			this.coursePropertiesToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+			this.coursePropertiesToolStripMenuItem.Text = "Course properties...";
+			this.coursePropertiesToolStripMenuItem.Click += new System.EventHandler(this.coursePropertiesToolStripMenuItem_Click);
+			// 
+			// changeImageToolStripMenuItem
+			// 
+			this.changeImageToolStripMenuItem.Enabled = false;
+			this.changeImageToolStripMenuItem.Name = "changeImageToolStripMenuItem";
+			this.changeImageToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+			this.changeImageToolStripMenuItem.Text = "Change image...";
+			this.changeImageToolStripMenuItem.Click += new System.EventHandler(this.changeImageToolStripMenuItem_Click);
 			// 
 			// picCourse
 			// 

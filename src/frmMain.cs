@@ -36,6 +36,9 @@ namespace OMMLET___Editor
             Text = course.subject + " - " + course.topic;
             picCourse.Image = course.image;
             picCourse.Invalidate();
+            saveToolStripMenuItem.Enabled = true;
+            coursePropertiesToolStripMenuItem.Enabled = true;
+            changeImageToolStripMenuItem.Enabled = true;
         }
 
         private void openCourseToolStripMenuItem_Click(object sender, EventArgs e)
@@ -43,6 +46,35 @@ namespace OMMLET___Editor
             using (OpenCourse openCourse = new OpenCourse(this))
             {
                 openCourse.ShowDialog(this);
+            }
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            course.save();
+        }
+
+        private void coursePropertiesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (CourseProperties courseProperties = new CourseProperties(course, this))
+            {
+                courseProperties.ShowDialog(this);
+            }
+        }
+
+        /// <summary>
+        /// Lets the user pick an image file, which the course stores as its Image.jpg.
+        /// </summary>
+        private void changeImageToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog openImage = new OpenFileDialog())
+            {
+                openImage.Filter = "Image files|*.jpg;*.jpeg;*.png;*.bmp;*.gif|All files|*.*";
+                if (openImage.ShowDialog(this) == DialogResult.OK)
+                {
+                    course.changeImage(openImage.FileName);
+                    updateCourseUI();
+                }
             }
         }
 

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using Xunit;
 
 namespace OMMLET___Editor
@@ -52,6 +53,39 @@ namespace OMMLET___Editor
             Assert.Equal("kept", course.touchAreas[0].text);
             Assert.Equal("1.mp3", course.touchAreas[0].sound);
             Assert.Null(course.image);
+        }
+    
+        [Fact]
+        public void RenameRefusesATargetThatHasAListeIniAndKeepsTheUnit()
+        {
+            write("First", "name=" + subject + "|First\n", true);
+            write("Second", "name=" + subject + "|Second\n", false);
+            Course course = new Course(subject, "First");
+
+            Assert.False(course.rename(subject, "Second"));
+
+            Assert.True(File.Exists(Path.Combine(directory(subject, "First"), "liste.ini")));
+            Assert.True(File.Exists(Path.Combine(directory(subject, "First"), "Image.jpg")));
+            Assert.False(File.Exists(Path.Combine(directory(subject, "Second"), "Image.jpg")));
+            Assert.Equal("First", course.topic);
+            Assert.Equal(40, course.image.Width);
+        }
+
+        [Fact]
+        public void ChangeImageStoresAPngAsTheUnitsJpeg()
+        {
+            Course course = new Course(subject, "Topic");
+            string png = Path.Combine(directory(subject, "Topic"), "new.png");
+            using (Bitmap picture = new Bitmap(20, 10))
+            {
+                picture.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            }
+
+            course.changeImage(png);
+
+            byte[] stored = File.ReadAllBytes(Path.Combine(directory(subject, "Topic"), "Image.jpg"));
+            Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { stored[0], stored[1] });
+            Assert.Equal(new Size(20, 10), new Course(subject, "Topic").image.Size);
         }
     }
 }

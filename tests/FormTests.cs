@@ -1,4 +1,7 @@
+using System;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,6 +12,27 @@ namespace OMMLET___Editor
         static T find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static void clickMenu(frmMain main, string name)
+        {
+            ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems[name].PerformClick();
+        }
+
+        /// <summary>
+        /// Handles the next modal dialog of type T from a timer, since ShowDialog waits until it closes.
+        /// </summary>
+        static void answer<T>(Action<T> handle) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible);
+                if (dialog == null) return;
+                timer.Dispose();
+                try { handle(dialog); } finally { dialog.Close(); }
+            };
+            timer.Start();
         }
 
         [Fact]
@@ -44,6 +68,51 @@ namespace OMMLET___Editor
                     Assert.Equal(Color.Red.ToArgb(), shown.GetPixel((int)(0.9f * picture.ClientSize.Width), (int)(0.5f * picture.ClientSize.Height)).ToArgb());
                 }
             }
+        }
+    
+        [Fact]
+        public void RenamingInCoursePropertiesMovesTheUnitAndRetitlesTheMainWindow()
+        {
+            write("Old", "name=" + subject + "|Old\n", true);
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                main.openNewCourse(subject, "Old");
+                answer<CourseProperties>(dialog =>
+                {
+                    find<TextBox>(dialog, "txtCourseName").Text = subject + "New";
+                    find<TextBox>(dialog, "txtCourseUnitName").Text = " Renamed ";
+                    find<Button>(dialog, "btnOkay").PerformClick();
+                });
+
+                clickMenu(main, "coursePropertiesToolStripMenuItem");
+
+                Assert.False(Directory.Exists(directory(subject, "Old")));
+                Assert.True(File.Exists(Path.Combine(directory(subject + "New", "Renamed"), "Image.jpg")));
+                Assert.Equal(subject + "New|Renamed", File.ReadAllLines(Path.Combine(directory(subject + "New", "Renamed"), "liste.ini"))[0].Substring(5));
+                Assert.Contains(subject + "New", main.Text);
+                Assert.Contains("Renamed", main.Text);
+            }
+        }
+
+        [Fact]
+        public void SaveWritesTheDescriptionEditedInCourseProperties()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                main.openNewCourse(subject, "Topic");
+                answer<CourseProperties>(dialog =>
+                {
+                    find<TextBox>(dialog, "txtCourseDescription").Text = "Two\r\nlines";
+                    find<Button>(dialog, "btnOkay").PerformClick();
+                });
+                clickMenu(main, "coursePropertiesToolStripMenuItem");
+
+                clickMenu(main, "saveToolStripMenuItem");
+            }
+
+            Assert.Equal("Two lines", new Course(subject, "Topic").description);
         }
     }
 }
