@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace OMMLET___Editor
@@ -14,6 +17,21 @@ namespace OMMLET___Editor
         /// </summary>
         private Course course;
 
+        /// <summary>
+        /// Collects the vertices of the touch area being drawn; null when none is being drawn.
+        /// </summary>
+        private Polygon.Builder touchAreaBuilder;
+
+        /// <summary>
+        /// The vertices placed so far on the touch area being drawn, so that they can be marked.
+        /// </summary>
+        private List<PointF> newVertices = new List<PointF>();
+
+        /// <summary>
+        /// The touch area whose text and sound are edited, or null.
+        /// </summary>
+        private Course.TouchArea selectedTouchArea;
+
         public frmMain()
         {
             InitializeComponent();
@@ -25,6 +43,8 @@ namespace OMMLET___Editor
         public void openNewCourse(string subject, string topic)
         {
             course = new Course(subject, topic);
+            touchAreaBuilder = null;
+            selectedTouchArea = null;
             updateCourseUI();
         }
 
@@ -39,6 +59,12 @@ namespace OMMLET___Editor
             saveToolStripMenuItem.Enabled = true;
             coursePropertiesToolStripMenuItem.Enabled = true;
             changeImageToolStripMenuItem.Enabled = true;
+            pnlTouchAreas.Enabled = true;
+            btnFinishTouchArea.Enabled = touchAreaBuilder != null;
+            txtTouchAreaText.Enabled = selectedTouchArea != null;
+            btnSound.Enabled = selectedTouchArea != null;
+            txtTouchAreaText.Text = selectedTouchArea == null ? "" : selectedTouchArea.text;
+            lblSound.Text = selectedTouchArea == null ? "" : selectedTouchArea.sound;
         }
 
         private void openCourseToolStripMenuItem_Click(object sender, EventArgs e)
@@ -84,11 +110,102 @@ namespace OMMLET___Editor
         private void picCourse_Paint(object sender, PaintEventArgs e)
         {
             if (course == null) return;
-            foreach (Course.TouchArea touchArea in course.touchAreas)
+            using (Pen selectedPen = new Pen(Color.Yellow, 3))
             {
-                foreach (Polygon.Line side in touchArea.polygon._sides)
+                foreach (Course.TouchArea touchArea in course.touchAreas)
                 {
-                    e.Graphics.DrawLine(Pens.Red, toPictureBox(side.getStart()), toPictureBox(side._end));
+                    foreach (Polygon.Line side in touchArea.polygon._sides)
+                    {
+                        e.Graphics.DrawLine(touchArea == selectedTouchArea ? selectedPen : Pens.Red, toPictureBox(side.getStart()), toPictureBox(side._end));
+                    }
+                }
+            }
+            foreach (PointF vertex in newVertices)
+            {
+                PointF center = toPictureBox(vertex);
+                e.Graphics.FillRectangle(Brushes.Blue, center.X - 3, center.Y - 3, 7, 7);
+            }
+        }
+
+        /// <summary>
+        /// Adds a vertex to the touch area being drawn, or else selects the first touch area that
+        /// holds the clicked point.
+        /// </summary>
+        private void picCourse_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (course == null) return;
+            PointF point = new PointF((float)e.X / picCourse.ClientSize.Width, (float)e.Y / picCourse.ClientSize.Height);
+            if (touchAreaBuilder != null)
+            {
+                touchAreaBuilder.addVertex(point);
+                newVertices.Add(point);
+            }
+            else
+            {
+                selectedTouchArea = course.touchAreas.FirstOrDefault(touchArea => touchArea.polygon.contains(point));
+            }
+            updateCourseUI();
+        }
+
+        private void btnNewTouchArea_Click(object sender, EventArgs e)
+        {
+            touchAreaBuilder = new Polygon.Builder();
+            newVertices.Clear();
+            updateCourseUI();
+        }
+
+        /// <summary>
+        /// Closes the touch area being drawn and adds it to the course, unless the builder refuses
+        /// it; then drawing goes on.
+        /// </summary>
+        private void btnFinishTouchArea_Click(object sender, EventArgs e)
+        {
+            Polygon polygon;
+            try
+            {
+                polygon = touchAreaBuilder.build();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            selectedTouchArea = new Course.TouchArea("", "");
+            selectedTouchArea.polygon = polygon;
+            course.touchAreas.Add(selectedTouchArea);
+            touchAreaBuilder = null;
+            newVertices.Clear();
+            updateCourseUI();
+        }
+
+        private void txtTouchAreaText_TextChanged(object sender, EventArgs e)
+        {
+            if (selectedTouchArea != null)
+            {
+                selectedTouchArea.text = txtTouchAreaText.Text;
+            }
+        }
+
+        /// <summary>
+        /// Copies a picked audio file into the course under the first free number and gives it to
+        /// the selected touch area.
+        /// </summary>
+        private void btnSound_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog openSound = new OpenFileDialog())
+            {
+                openSound.Filter = "Audio files|*.mp3;*.wav;*.ogg;*.wma|All files|*.*";
+                if (openSound.ShowDialog(this) == DialogResult.OK)
+                {
+                    string extension = Path.GetExtension(openSound.FileName).ToLower();
+                    int number = 0;
+                    while (course.audioFileExists(number + extension))
+                    {
+                        number++;
+                    }
+                    course.copyAudioFile(openSound.FileName, number.ToString());
+                    selectedTouchArea.sound = number + extension;
+                    updateCourseUI();
                 }
             }
         }

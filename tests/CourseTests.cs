@@ -87,5 +87,18 @@ namespace OMMLET___Editor
             Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { stored[0], stored[1] });
             Assert.Equal(new Size(20, 10), new Course(subject, "Topic").image.Size);
         }
+    
+        [Fact]
+        public void CopyAudioFileStoresTheSoundUnderItsNumberWithALowerCaseExtension()
+        {
+            Course course = new Course(subject, "Topic");
+            string hello = Path.Combine(CourseManager.coursesPath, subject, "Hello.MP3");
+            File.WriteAllText(hello, "sound");
+
+            course.copyAudioFile(hello, "0");
+
+            Assert.True(course.audioFileExists("0.mp3"));
+            Assert.Equal("sound", File.ReadAllText(Path.Combine(directory(subject, "Topic"), "0.mp3")));
+        }
     }
 }

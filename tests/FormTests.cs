@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,6 +18,16 @@ namespace OMMLET___Editor
         static void clickMenu(frmMain main, string name)
         {
             ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems[name].PerformClick();
+        }
+
+        /// <summary>
+        /// Clicks the image at a share (0..1) of its width and height through the handler the designer wires.
+        /// </summary>
+        static void clickImage(frmMain main, float x, float y)
+        {
+            PictureBox picture = find<PictureBox>(main, "picCourse");
+            typeof(frmMain).GetMethod("picCourse_MouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] {
+                picture, new MouseEventArgs(MouseButtons.Left, 1, (int)(x * picture.ClientSize.Width), (int)(y * picture.ClientSize.Height), 0) });
         }
 
         /// <summary>
@@ -113,6 +124,33 @@ namespace OMMLET___Editor
             }
 
             Assert.Equal("Two lines", new Course(subject, "Topic").description);
+        }
+    
+        [Fact]
+        public void DrawnTouchAreaIsAddedAndAClickInsideSelectsIt()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                main.openNewCourse(subject, "Topic");
+                find<Button>(main, "btnNewTouchArea").PerformClick();
+                clickImage(main, 0.2f, 0.2f);
+                clickImage(main, 0.6f, 0.2f);
+                clickImage(main, 0.2f, 0.8f);
+                find<Button>(main, "btnFinishTouchArea").PerformClick();
+                TextBox text = find<TextBox>(main, "txtTouchAreaText");
+
+                clickImage(main, 0.7f, 0.7f);
+                Assert.False(text.Enabled);
+                clickImage(main, 0.3f, 0.3f);
+                text.Text = "Inside";
+                clickMenu(main, "saveToolStripMenuItem");
+            }
+
+            Course.TouchArea area = Assert.Single(new Course(subject, "Topic").touchAreas);
+            Assert.Equal("Inside", area.text);
+            Assert.Equal(new[] { 0.2, 0.2, 0.6, 0.2, 0.2, 0.8 },
+                area.polygon._sides.SelectMany(side => new[] { Math.Round(side.getStart().X, 2), Math.Round(side.getStart().Y, 2) }));
         }
     }
 }
