@@ -3,6 +3,7 @@ namespace OMMLET___Editor {
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.MenuStrip menuStrip1;
 		private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem newCourseToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem openCourseToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem saveToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem coursePropertiesToolStripMenuItem;
@@ -33,6 +34,7 @@ namespace OMMLET___Editor {
 		private void InitializeComponent() {
 			this.menuStrip1 = new System.Windows.Forms.MenuStrip();
 			this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.newCourseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.openCourseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.coursePropertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -62,6 +64,7 @@ namespace OMMLET___Editor {
 			// fileToolStripMenuItem
 			// 
 			this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.newCourseToolStripMenuItem,
 			this.openCourseToolStripMenuItem,
 			this.saveToolStripMenuItem,
 			this.coursePropertiesToolStripMenuItem,
@@ -69,6 +72,13 @@ namespace OMMLET___Editor {
 			this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
 			this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
 			this.fileToolStripMenuItem.Text = "File";
+			// 
+			// newCourseToolStripMenuItem
+			// 
+			this.newCourseToolStripMenuItem.Name = "newCourseToolStripMenuItem";
+			this.newCourseToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+			this.newCourseToolStripMenuItem.Text = "New course...";
+			this.newCourseToolStripMenuItem.Click += new System.EventHandler(this.newCourseToolStripMenuItem_Click);
 			// 
 			// openCourseToolStripMenuItem
 			// 

@@ -49,6 +49,18 @@ namespace OMMLET___Editor
         }
 
         /// <summary>
+        /// Creates the unit subject/topic with the given description, or loads it when it exists,
+        /// and shows it.
+        /// </summary>
+        public void createNewCourse(string subject, string topic, string description)
+        {
+            course = new Course(subject, topic, description);
+            touchAreaBuilder = null;
+            selectedTouchArea = null;
+            updateCourseUI();
+        }
+
+        /// <summary>
         /// Shows the open course's names, image and touch areas.
         /// </summary>
         public void updateCourseUI()
@@ -65,6 +77,14 @@ namespace OMMLET___Editor
             btnSound.Enabled = selectedTouchArea != null;
             txtTouchAreaText.Text = selectedTouchArea == null ? "" : selectedTouchArea.text;
             lblSound.Text = selectedTouchArea == null ? "" : selectedTouchArea.sound;
+        }
+
+        private void newCourseToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (NewCourse newCourse = new NewCourse(this))
+            {
+                newCourse.ShowDialog(this);
+            }
         }
 
         private void openCourseToolStripMenuItem_Click(object sender, EventArgs e)

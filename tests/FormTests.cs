@@ -152,5 +152,26 @@ namespace OMMLET___Editor
             Assert.Equal(new[] { 0.2, 0.2, 0.6, 0.2, 0.2, 0.8 },
                 area.polygon._sides.SelectMany(side => new[] { Math.Round(side.getStart().X, 2), Math.Round(side.getStart().Y, 2) }));
         }
+    
+        [Fact]
+        public void NewCourseCreatesTheUnitWithItsDescriptionOnOneLineAndShowsIt()
+        {
+            using (frmMain main = new frmMain())
+            {
+                main.Show();
+                answer<NewCourse>(dialog =>
+                {
+                    find<TextBox>(dialog, "txtCourseName").Text = " " + subject + " ";
+                    find<TextBox>(dialog, "txtCourseUnitName").Text = "Topic ";
+                    find<TextBox>(dialog, "txtCourseDescription").Text = "First line\r\nsecond line";
+                    find<Button>(dialog, "btnOkay").PerformClick();
+                });
+
+                clickMenu(main, "newCourseToolStripMenuItem");
+
+                Assert.Contains("description=First line second line", File.ReadAllLines(Path.Combine(directory(subject, "Topic"), "liste.ini")));
+                Assert.Equal(subject + " - Topic", main.Text);
+            }
+        }
     }
 }
