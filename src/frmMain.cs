@@ -42,10 +42,7 @@ namespace OMMLET___Editor
         /// </summary>
         public void openNewCourse(string subject, string topic)
         {
-            course = new Course(subject, topic);
-            touchAreaBuilder = null;
-            selectedTouchArea = null;
-            updateCourseUI();
+            showCourse(new Course(subject, topic));
         }
 
         /// <summary>
@@ -54,8 +51,17 @@ namespace OMMLET___Editor
         /// </summary>
         public void createNewCourse(string subject, string topic, string description)
         {
-            course = new Course(subject, topic, description);
+            showCourse(new Course(subject, topic, description));
+        }
+
+        /// <summary>
+        /// Makes the given course the open one, dropping the previous one's drawing and selection.
+        /// </summary>
+        private void showCourse(Course newCourse)
+        {
+            course = newCourse;
             touchAreaBuilder = null;
+            newVertices.Clear();
             selectedTouchArea = null;
             updateCourseUI();
         }
