@@ -357,6 +357,11 @@ namespace OMMLET___Editor
         {
             // Any image format GDI+ can read is re-encoded as JPEG into Image.jpg.
             Bitmap bitMap = new Bitmap(newImagePath);
+            // The open Bitmap locks Image.jpg, which would make Save fail on Windows.
+            if (image != null)
+            {
+                image.Dispose();
+            }
             bitMap.Save(courseImagePath, System.Drawing.Imaging.ImageFormat.Jpeg);
             if (hasImage())
             {
