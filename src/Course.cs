@@ -242,86 +242,91 @@ namespace OMMLET___Editor
             TouchArea currentTouchArea = null;
             StreamReader courseReader = new StreamReader(courseINIPath);
 
-            while ((line = courseReader.ReadLine()) != null)
+            try
             {
-                // Trimming drops leading and trailing spaces from every value.
-                line = line.Trim();
-                if (line.StartsWith("name="))
+                while ((line = courseReader.ReadLine()) != null)
                 {
-                    // Expects "subject|topic". Without a '|', subjectTopic[1] throws. The paths
-                    // keep the constructor's names even when these differ.
-                    string[] subjectTopic = line.Substring(line.IndexOf("=") + 1).Split('|');
-                    subject = subjectTopic[0].Trim();
-                    topic = subjectTopic[1].Trim();
-                }
-                if (line.StartsWith("lang="))
-                {
-                    language = line.Substring(line.IndexOf("=") + 1);
-                }
-                if (line.StartsWith("id="))
-                {
-                    ID = line.Substring(line.IndexOf("=") + 1);
-                }
-                if (line.StartsWith("user="))
-                {
-                    user = line.Substring(line.IndexOf("=") + 1);
-                }
-                if (line.StartsWith("userid="))
-                {
-                    userID = line.Substring(line.IndexOf("=") + 1);
-                }
-                if (line.StartsWith("version="))
-                {
-                    version = line.Substring(line.IndexOf("=") + 1);
-                }
-                if (line.StartsWith("description="))
-                {
-                    description = line.Substring(line.IndexOf("=") + 1);
-                }
-                if (line.StartsWith("[") && line.EndsWith("]"))
-                {
-                    // The number only marks that a section has started. Areas are kept in file
-                    // order, and a non-numeric header throws FormatException.
-                    touchAreaId = Convert.ToInt32(line.Substring(1, line.Length - 2));
-                    currentTouchArea = new TouchArea("", "");
-                }
-                if (touchAreaId >= 0)
-                {
-                    if (line.StartsWith("Text="))
+                    // Trimming drops leading and trailing spaces from every value.
+                    line = line.Trim();
+                    if (line.StartsWith("name="))
                     {
-                        currentTouchArea.text = line.Substring(line.IndexOf("=") + 1);
+                        // Expects "subject|topic". Without a '|', subjectTopic[1] throws. The paths
+                        // keep the constructor's names even when these differ.
+                        string[] subjectTopic = line.Substring(line.IndexOf("=") + 1).Split('|');
+                        subject = subjectTopic[0].Trim();
+                        topic = subjectTopic[1].Trim();
                     }
-                    if (line.StartsWith("Sound="))
+                    if (line.StartsWith("lang="))
                     {
-                        currentTouchArea.sound = line.Substring(line.IndexOf("=") + 1);
+                        language = line.Substring(line.IndexOf("=") + 1);
                     }
-                    if (line.StartsWith("Area="))
+                    if (line.StartsWith("id="))
                     {
-                        string flatPoints = line.Substring(line.IndexOf("=") + 1);
-                        Polygon.Builder polyBuilder = new Polygon.Builder();
-                        foreach (string point in flatPoints.Split(';'))
+                        ID = line.Substring(line.IndexOf("=") + 1);
+                    }
+                    if (line.StartsWith("user="))
+                    {
+                        user = line.Substring(line.IndexOf("=") + 1);
+                    }
+                    if (line.StartsWith("userid="))
+                    {
+                        userID = line.Substring(line.IndexOf("=") + 1);
+                    }
+                    if (line.StartsWith("version="))
+                    {
+                        version = line.Substring(line.IndexOf("=") + 1);
+                    }
+                    if (line.StartsWith("description="))
+                    {
+                        description = line.Substring(line.IndexOf("=") + 1);
+                    }
+                    if (line.StartsWith("[") && line.EndsWith("]"))
+                    {
+                        // The number only marks that a section has started. Areas are kept in file
+                        // order, and a non-numeric header throws FormatException.
+                        touchAreaId = Convert.ToInt32(line.Substring(1, line.Length - 2));
+                        currentTouchArea = new TouchArea("", "");
+                    }
+                    if (touchAreaId >= 0)
+                    {
+                        if (line.StartsWith("Text="))
                         {
-                            string[] xy = point.Split(',');
-                            float x, y;
-                            CultureInfo en_US = new CultureInfo("en-US");
-                            // en-US keeps '.' as the decimal mark on every machine. A failed parse
-                            // leaves 0, and a point without ',' throws on xy[1].
-                            float.TryParse(xy[0], NumberStyles.Float, en_US, out x);
-                            float.TryParse(xy[1], NumberStyles.Float, en_US, out y);
-                            // Stored values are scaled down by 10000: "5000,2500" becomes (0.5,
-                            // 0.25).
-                            polyBuilder.addVertex(new PointF((float)x / 10000, (float)y / 10000));
+                            currentTouchArea.text = line.Substring(line.IndexOf("=") + 1);
                         }
-                        polyBuilder.close();
-                        currentTouchArea.polygon = polyBuilder.build();
-                        // Only a section that has an Area line is added. A Text or Sound line
-                        // after Area still changes the same object.
-                        touchAreas.Add(currentTouchArea);
+                        if (line.StartsWith("Sound="))
+                        {
+                            currentTouchArea.sound = line.Substring(line.IndexOf("=") + 1);
+                        }
+                        if (line.StartsWith("Area="))
+                        {
+                            string flatPoints = line.Substring(line.IndexOf("=") + 1);
+                            Polygon.Builder polyBuilder = new Polygon.Builder();
+                            foreach (string point in flatPoints.Split(';'))
+                            {
+                                string[] xy = point.Split(',');
+                                float x, y;
+                                CultureInfo en_US = new CultureInfo("en-US");
+                                // en-US keeps '.' as the decimal mark on every machine. A failed parse
+                                // leaves 0, and a point without ',' throws on xy[1].
+                                float.TryParse(xy[0], NumberStyles.Float, en_US, out x);
+                                float.TryParse(xy[1], NumberStyles.Float, en_US, out y);
+                                // Stored values are scaled down by 10000: "5000,2500" becomes (0.5,
+                                // 0.25).
+                                polyBuilder.addVertex(new PointF((float)x / 10000, (float)y / 10000));
+                            }
+                            polyBuilder.close();
+                            currentTouchArea.polygon = polyBuilder.build();
+                            // Only a section that has an Area line is added. A Text or Sound line
+                            // after Area still changes the same object.
+                            touchAreas.Add(currentTouchArea);
+                        }
                     }
                 }
             }
-
-            courseReader.Close();
+            finally
+            {
+                courseReader.Close();
+            }
         }
 
         /// <summary>
@@ -363,6 +368,7 @@ namespace OMMLET___Editor
                 image.Dispose();
             }
             bitMap.Save(courseImagePath, System.Drawing.Imaging.ImageFormat.Jpeg);
+            bitMap.Dispose();
             if (hasImage())
             {
                 image = getImage();

@@ -152,6 +152,8 @@ namespace OMMLET___Editor
                 if (_isClosed)
                 {
                     _vertexes = new List<PointF>();
+                    _sides = new List<Line>();
+                    _firstPoint = true;
                     _isClosed = false;
                 }
                 updateBoundingBox(point);

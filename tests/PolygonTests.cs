@@ -34,5 +34,17 @@ namespace OMMLET___Editor
             Exception refused = Assert.Throws<Exception>(() => builder.build());
             Assert.Equal("Polygon must have at least 3 points", refused.Message);
         }
+
+        [Fact]
+        public void BuilderStartsAFreshPolygonAfterClose()
+        {
+            Polygon.Builder builder = new Polygon.Builder();
+            Polygon first = builder.addVertex(new PointF(0, 0)).addVertex(new PointF(1, 0)).addVertex(new PointF(0, 1)).close().build();
+            Polygon second = builder.addVertex(new PointF(5, 5)).addVertex(new PointF(6, 5)).addVertex(new PointF(5, 6)).close().build();
+
+            Assert.Equal("0,0;10000,0;0,10000", first.ToString());
+            Assert.Equal("50000,50000;60000,50000;50000,60000", second.ToString());
+            Assert.False(second.contains(new PointF(0.2f, 0.2f)));
+        }
     }
 }
