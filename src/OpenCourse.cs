@@ -39,9 +39,9 @@ namespace OMMLET___Editor {
             if (treeCourses.SelectedNode != null && treeCourses.SelectedNode.Level == 1) {
                 // The parent node's text is the course name and the selected node's own text is
                 // the unit name.
-                string courseUnitFileName = treeCourses.SelectedNode.Parent.Text;
-                string courseFileName = treeCourses.SelectedNode.Text;
-                formMain.openNewCourse(courseUnitFileName, courseFileName);
+                string courseFileName = treeCourses.SelectedNode.Parent.Text;
+                string courseUnitFileName = treeCourses.SelectedNode.Text;
+                formMain.openNewCourse(courseFileName, courseUnitFileName);
                 this.Close();
             }
             else {
