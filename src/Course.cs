@@ -312,7 +312,7 @@ namespace OMMLET___Editor
                                 float.TryParse(xy[1], NumberStyles.Float, en_US, out y);
                                 // Stored values are scaled down by 10000: "5000,2500" becomes (0.5,
                                 // 0.25).
-                                polyBuilder.addVertex(new PointF((float)x / 10000, (float)y / 10000));
+                                polyBuilder.addVertex(new PointF(x / 10000, y / 10000));
                             }
                             polyBuilder.close();
                             currentTouchArea.polygon = polyBuilder.build();
